@@ -1,0 +1,45 @@
+using System;
+
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace LORRAREN
+{
+    public class EditUser : System.Web.UI.Page
+    {
+        protected ChangePassword ChangePassword1;
+        protected Label MailLabel;
+        protected TextBox Email;
+        protected Button SubmitNewMail;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+           
+
+            if (!Page.IsPostBack)
+            {
+                if (User.Identity.IsAuthenticated)
+                {
+                    Email.Text = System.Web.Security.Membership.FindUsersByName(User.Identity.Name)[User.Identity.Name].Email;
+                }
+            }
+        }
+
+
+        protected void SubmitNewMail_Click(object sender, EventArgs e)
+        {
+            if (User.Identity.IsAuthenticated)
+            {
+                System.Web.Security.MembershipUser new_mail = System.Web.Security.Membership.FindUsersByName(User.Identity.Name)[User.Identity.Name];
+                new_mail.Email = Email.Text;
+                Membership.UpdateUser(new_mail);               
+                
+            }
+        }
+    }
+
+}
