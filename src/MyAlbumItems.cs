@@ -14,6 +14,13 @@ namespace LORRAREN
 {
     public partial class MyAlbumItems
     {
+        public static IEnumerable<MyAlbumItem> Select()
+        {
+            DataClassesDataContext data = new DataClassesDataContext();
+            Guid userId = (Guid)Membership.GetUser().ProviderUserKey;
+            return AlbumItems.Select<MyAlbumItem>(data, data.Albums.Where(a => data.PersonalAlbums.Any(p => p.AlbumId == a.AlbumId && p.UserId == userId)));
+        }
+
         public static IEnumerable<MyAlbumItem> SelectPage(int startRowIndex, int maximumRows)
         {
             return MyAlbumItems.Select().Skip(startRowIndex).Take(maximumRows);

@@ -14,9 +14,9 @@ namespace LORRAREN
         protected void Page_Load(object sender, EventArgs e)
         {
             _data =
-                from genre in _db.Genres
+                (from genre in _db.Genres
                 orderby genre.GenreName
-                select genre;
+                select genre).ToList();
 
             GenresGridView.DataSource = _data;
             GenresGridView.DataBind();

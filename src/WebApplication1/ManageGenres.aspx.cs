@@ -34,7 +34,7 @@ namespace LORRAREN
 
         protected void LoadData()
         {
-            _data = from genre in _db.Genres orderby genre.GenreName select genre;
+            _data = (from genre in _db.Genres orderby genre.GenreName select genre).ToList();
         }
 
 

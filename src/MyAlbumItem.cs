@@ -1,0 +1,6 @@
+namespace LORRAREN
+{
+    public class MyAlbumItem : AlbumItem
+    {
+    }
+}
