@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace LORRAREN.Tests
@@ -27,11 +26,10 @@ namespace LORRAREN.Tests
                 _site.Sql($"INSERT INTO Genres (GenreName) VALUES ('{name}')");
             var browser = new Browser();
             var all = _site.Sql("SELECT GenreName FROM Genres").Split('\n').OrderBy(n => n, System.StringComparer.Ordinal).ToList();
-            Assert.Equal(all.Take(4), Cells(browser.Get("/Lorraren/GenresPage.aspx")));
-            Assert.Equal(all.Skip(4).Take(4), Cells(browser.Command("GenresGridView", "Page$2")));
+            browser.Get("/Lorraren/GenresPage.aspx");
+            Assert.Equal(all.Take(4), browser.Cells());
+            browser.Command("GenresGridView", "Page$2");
+            Assert.Equal(all.Skip(4).Take(4), browser.Cells());
         }
-
-        private static string[] Cells(string html) =>
-            Regex.Matches(html, "<td>([^<]+)</td>").Select(m => m.Groups[1].Value).ToArray();
     }
 }

@@ -87,6 +87,9 @@ namespace LORRAREN.Tests
         // A grid's link command, such as Page$2, Select$0, Edit$0 or Delete$0.
         public string Command(string control, string argument) => Post(("__EVENTTARGET", control), ("__EVENTARGUMENT", argument));
 
+        // The texts of the plain table cells of the page, in order.
+        public string[] Cells() => Regex.Matches(Html, "<td>([^<]+)</td>").Select(m => m.Groups[1].Value).ToArray();
+
         private string Load(HttpResponseMessage response)
         {
             _page = response.RequestMessage.RequestUri;
