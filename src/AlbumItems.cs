@@ -46,9 +46,11 @@ namespace LORRAREN
             return Select().Count();
         }
 
-        public static void DeleteAlbum(int AlbId)
+        public static void DeleteAlbum(int AlbumId)
         {
-           
+            DataClassesDataContext data = new DataClassesDataContext();
+            data.Albums.DeleteAllOnSubmit(data.Albums.Where(a => a.AlbumId == AlbumId));
+            data.SubmitChanges();
         }
     }
 }

@@ -31,8 +31,12 @@ namespace LORRAREN
             return MyAlbumItems.Select().Count();
         }
 
-        public static void DeleteAlbum(int AlbId)
+        public static void DeleteAlbum(int AlbumId)
         {
+            DataClassesDataContext data = new DataClassesDataContext();
+            Guid userId = (Guid)Membership.GetUser().ProviderUserKey;
+            data.PersonalAlbums.DeleteAllOnSubmit(data.PersonalAlbums.Where(p => p.AlbumId == AlbumId && p.UserId == userId));
+            data.SubmitChanges();
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Xunit;
 
@@ -16,15 +15,10 @@ namespace LORRAREN.Tests
 
         private string Count(string name) => _site.Sql($"SELECT COUNT(*) FROM Genres WHERE GenreName = '{name}'");
 
-        // Opens ManageGenres.aspx on the page that lists the genre, and gives the genre's row there.
         private Browser Open(string name, out int row)
         {
-            var index = Array.IndexOf(_site.Sql("SELECT GenreName FROM Genres ORDER BY GenreName").Split('\n'), name);
             var browser = new Browser();
-            browser.Get("/WebApplication1/ManageGenres.aspx");
-            if (index >= 4)
-                browser.Command("GenresGridView", "Page$" + (index / 4 + 1));
-            row = index % 4;
+            row = browser.Open("/WebApplication1/ManageGenres.aspx", "GenresGridView", _site.Sql("SELECT GenreName FROM Genres ORDER BY GenreName").Split('\n'), name);
             return browser;
         }
 

@@ -87,6 +87,16 @@ namespace LORRAREN.Tests
         // A grid's link command, such as Page$2, Select$0, Edit$0 or Delete$0.
         public string Command(string control, string argument) => Post(("__EVENTTARGET", control), ("__EVENTARGUMENT", argument));
 
+        // Opens the page of a paging grid (four rows a page) that shows the row of the key, and gives that row.
+        public int Open(string path, string grid, string[] keys, string key)
+        {
+            var index = Array.IndexOf(keys, key);
+            Get(path);
+            if (index >= 4)
+                Command(grid, "Page$" + (index / 4 + 1));
+            return index % 4;
+        }
+
         // The texts of the plain table cells of the page, in order.
         public string[] Cells() => Regex.Matches(Html, "<td>([^<]+)</td>").Select(m => m.Groups[1].Value).ToArray();
 
