@@ -13,12 +13,12 @@ namespace LORRAREN.Tests
             _site = site;
         }
 
-        public static Browser SignUp(string name, string password = "secret#1")
+        public static Browser SignUp(string name)
         {
             var browser = new Browser();
             browser.Get("/CreateUser.aspx");
-            Assert.Contains("Your account has been successfully created.", browser.Post((Wizard + "UserName", name), (Wizard + "Password", password),
-                (Wizard + "ConfirmPassword", password), (Wizard + "Email", name + "@example.com"),
+            Assert.Contains("Your account has been successfully created.", browser.Post((Wizard + "UserName", name), (Wizard + "Password", "secret#1"),
+                (Wizard + "ConfirmPassword", "secret#1"), (Wizard + "Email", name + "@example.com"),
                 ("CreateUserWizard1$CustomNavigationTemplateContainerID0$StepNextButtonButton", "Create User")));
             return browser;
         }
