@@ -33,7 +33,7 @@ namespace LORRAREN
             {
                 int itemID = (int)AlbumsGridView.DataKeys[e.NewSelectedIndex].Value;
                 int sie = _db.Albums.Where(a => a.AlbumId.ToString() == itemID.ToString()).Count();
-                int sie2 = _db.PersonalAlbums.Where(a => a.AlbumId.ToString() == itemID.ToString()).Count();
+                int sie2 = _db.PersonalAlbums.Where(a => a.AlbumId.ToString() == itemID.ToString() && a.UserId == (Guid)Membership.GetUser().ProviderUserKey).Count();
 
                 if (sie == 1)
                 {

@@ -45,9 +45,11 @@ namespace LORRAREN.Tests
             Assert.Contains("add to my albums", browser.Html);
             Assert.Contains("The album has been added to your albums.", browser.Command("AlbumsGridView", "Select$" + row));
             Assert.Contains("The album is already in your albums.", browser.Command("AlbumsGridView", "Select$" + Open(browser, id)));
+            var other = AccountTests.SignUp("ida");
+            Assert.Contains("The album has been added to your albums.", other.Command("AlbumsGridView", "Select$" + Open(other, id)));
             Assert.Contains("<td>Blue in Green</td><td>Miles Davis</td>", browser.Get("/MyAlbums.aspx"));
             Assert.DoesNotContain("Blue in Green", browser.Command("MyAlbumsGridView", "Delete$0"));
-            Assert.Equal("0", _site.Sql($"SELECT COUNT(*) FROM PersonalAlbums WHERE AlbumId = {id}"));
+            Assert.Equal("1", _site.Sql($"SELECT COUNT(*) FROM PersonalAlbums WHERE AlbumId = {id}"));
             Assert.Equal("1", _site.Sql($"SELECT COUNT(*) FROM Albums WHERE AlbumId = {id}"));
         }
 
