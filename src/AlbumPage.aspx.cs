@@ -32,19 +32,17 @@ namespace LORRAREN
             if (User.IsInRole("user"))
             {
                 int itemID = (int)AlbumsGridView.DataKeys[e.NewSelectedIndex].Value;
-                int sie = _db.Albums.Where(a => a.AlbumId.ToString() == itemID.ToString()).Count();
-                int sie2 = _db.PersonalAlbums.Where(a => a.AlbumId.ToString() == itemID.ToString() && a.UserId == (Guid)Membership.GetUser().ProviderUserKey).Count();
+                int albumCount = _db.Albums.Where(a => a.AlbumId == itemID).Count();
+                int myAlbumCount = _db.PersonalAlbums.Where(a => a.AlbumId == itemID && a.UserId == (Guid)Membership.GetUser().ProviderUserKey).Count();
 
-                if (sie == 1)
+                if (albumCount == 1)
                 {
-                    if (sie2 == 0)
+                    if (myAlbumCount == 0)
                     {
                         PersonalAlbum personal = new PersonalAlbum();
-                        personal.AlbumId = Convert.ToInt32(itemID.ToString());
+                        personal.AlbumId = itemID;
 
-                        MembershipUser user = Membership.GetUser();
-                        Guid id = (Guid)user.ProviderUserKey;
-                        personal.UserId = id;
+                        personal.UserId = (Guid)Membership.GetUser().ProviderUserKey;
 
                         _db.PersonalAlbums.InsertOnSubmit(personal);
                         _db.SubmitChanges();
