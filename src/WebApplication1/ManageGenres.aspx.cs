@@ -96,13 +96,13 @@ namespace LORRAREN
         {
             if (GenreBox.Text != "")
             {
-                int _comCount = _db.Genres.Where(g => g.GenreName == GenreBox.Text).Count();
+                int _genreCount = _db.Genres.Where(g => g.GenreName == GenreBox.Text).Count();
 
-                if (_comCount == 0)
+                if (_genreCount == 0)
                 {
-                    Genre _com = new Genre();
-                    _com.GenreName = GenreBox.Text;
-                    _db.Genres.InsertOnSubmit(_com);
+                    Genre _genre = new Genre();
+                    _genre.GenreName = GenreBox.Text;
+                    _db.Genres.InsertOnSubmit(_genre);
                     _db.SubmitChanges();
                     LoadData();
                     GenresGridView.DataSource = _data;
@@ -119,11 +119,11 @@ namespace LORRAREN
 
         protected void EditGenreButton_Click(object sender, EventArgs e)
         {
-            int _comCount = _db.Genres.Where(g => g.GenreName == EditGenreBox.Text).Count();
+            int _genreCount = _db.Genres.Where(g => g.GenreName == EditGenreBox.Text).Count();
 
-            if (_comCount == 0)
+            if (_genreCount == 0)
             {
-                Genre _genre = _db.Genres.Where(g => g.GenreId.ToString() == EditHiddenField.Value.ToString()).First();
+                Genre _genre = _db.Genres.Where(g => g.GenreId.ToString() == EditHiddenField.Value).First();
                 if (_genre != null)
                 {
                     _genre.GenreName = EditGenreBox.Text;
