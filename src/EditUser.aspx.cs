@@ -24,7 +24,7 @@ namespace LORRAREN
             {
                 if (User.Identity.IsAuthenticated)
                 {
-                    Email.Text = System.Web.Security.Membership.FindUsersByName(User.Identity.Name)[User.Identity.Name].Email;
+                    Email.Text = Membership.FindUsersByName(User.Identity.Name)[User.Identity.Name].Email;
                 }
             }
         }
@@ -34,9 +34,9 @@ namespace LORRAREN
         {
             if (User.Identity.IsAuthenticated)
             {
-                System.Web.Security.MembershipUser new_mail = System.Web.Security.Membership.FindUsersByName(User.Identity.Name)[User.Identity.Name];
-                new_mail.Email = Email.Text;
-                Membership.UpdateUser(new_mail);               
+                MembershipUser user = Membership.FindUsersByName(User.Identity.Name)[User.Identity.Name];
+                user.Email = Email.Text;
+                Membership.UpdateUser(user);               
                 
             }
         }
