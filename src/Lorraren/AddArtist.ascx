@@ -1,7 +1,7 @@
 <%@ Control Language="C#" CodeBehind="AddArtist.ascx.cs" Inherits="LORRAREN.AddArtist" %>
 <asp:Label ID="LabelFirstName" runat="server" AssociatedControlID="TextBoxFirstName" Text="First name:" />
 <asp:TextBox ID="TextBoxFirstName" runat="server" />
-<asp:Label ID="Label1" runat="server" AssociatedControlID="TextBoxLastName" Text="Last name:" />
+<asp:Label ID="LabelLastName" runat="server" AssociatedControlID="TextBoxLastName" Text="Last name:" />
 <asp:TextBox ID="TextBoxLastName" runat="server" />
 <asp:Label ID="LabelHomePageName" runat="server" AssociatedControlID="TextBoxHomepage" Text="Home page:" />
 <asp:TextBox ID="TextBoxHomepage" runat="server" />

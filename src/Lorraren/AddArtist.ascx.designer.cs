@@ -4,7 +4,7 @@ namespace LORRAREN
     {
         protected global::System.Web.UI.WebControls.Label LabelSuccess;
 
-        protected global::System.Web.UI.WebControls.Label Label1;
+        protected global::System.Web.UI.WebControls.Label LabelLastName;
 
         protected global::System.Web.UI.WebControls.TextBox TextBoxLastName;
 
