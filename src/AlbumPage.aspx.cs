@@ -32,8 +32,9 @@ namespace LORRAREN
             if (User.IsInRole("user"))
             {
                 int itemID = (int)AlbumsGridView.DataKeys[e.NewSelectedIndex].Value;
+                Guid userId = (Guid)Membership.GetUser().ProviderUserKey;
                 int albumCount = _db.Albums.Where(a => a.AlbumId == itemID).Count();
-                int myAlbumCount = _db.PersonalAlbums.Where(a => a.AlbumId == itemID && a.UserId == (Guid)Membership.GetUser().ProviderUserKey).Count();
+                int myAlbumCount = _db.PersonalAlbums.Where(a => a.AlbumId == itemID && a.UserId == userId).Count();
 
                 if (albumCount == 1)
                 {
@@ -42,7 +43,7 @@ namespace LORRAREN
                         PersonalAlbum personal = new PersonalAlbum();
                         personal.AlbumId = itemID;
 
-                        personal.UserId = (Guid)Membership.GetUser().ProviderUserKey;
+                        personal.UserId = userId;
 
                         _db.PersonalAlbums.InsertOnSubmit(personal);
                         _db.SubmitChanges();
